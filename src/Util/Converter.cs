@@ -1,0 +1,63 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace gui.Util
+{
+    class Converter
+    {
+        /// <summary>
+        /// Returns null for text that does not parse as an int, unlike the "not def" from the int
+        /// overload.
+        /// </summary>
+        public static string convertDuration(string duration)
+        {
+            int rawDuration = 0;
+            if (int.TryParse(duration, out rawDuration))
+                return convertDuration(rawDuration);
+            return null;
+        }
+        /// <summary>
+        /// Zero or negative gives "not def". Each part is padded to two digits, so 3725 s gives
+        /// "01:02:05".
+        /// </summary>
+        public static string convertDuration(int duration)
+        {
+            if (duration <= 0)
+                return "not def";
+            string value;
+            TimeSpan ts = TimeSpan.FromSeconds(duration);
+            value = String.Format("{0}:{1}:{2}",
+                ts.Hours.ToString().Length == 1 ? "0" + ts.Hours.ToString() : ts.Hours.ToString(),
+                ts.Minutes.ToString().Length == 1 ? "0" + ts.Minutes.ToString() : ts.Minutes.ToString(),
+                ts.Seconds.ToString().Length == 1 ? "0" + ts.Seconds.ToString() : ts.Seconds.ToString());
+            return value;
+        }
+
+        public static string convertToMBytes(string sizeInBytes)
+        {
+            int rawSize = 0;
+            if (int.TryParse(sizeInBytes, out rawSize))
+                return convertToMBytes(rawSize);
+            return null;
+        }
+
+        /// <summary>
+        /// Divides by 2^20 and rounds to two places in the current culture, so 1572864 gives "1.5".
+        /// </summary>
+        public static string convertToMBytes(int sizeInBytes)
+        {
+            string value;
+            value = String.Format("{0}", Math.Round((double)sizeInBytes / 1048576, 2));
+            return value;
+        }
+
+
+        public static int getStringLength(string str, Font font)
+        {
+            int width;
+            width = TextRenderer.MeasureText(str, font).Width;
+            return width;
+        }
+    }
+}
