@@ -70,6 +70,8 @@ namespace gui
                         }
                     }
                 }
+                else
+                    RegistryProcessor.setToRegistry(Model.Common.REGISTRY_PATH_ACCOUNTS, i.ToString(), "NotUsed", RegistryProcessor.RegistryParts.Extended);
              }
         }
         //Добавление чекбокса в коллекцию
