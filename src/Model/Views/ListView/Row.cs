@@ -151,7 +151,7 @@ namespace gui.Model.Views.ListView
 				case GuiState.DOWNLOADING:
 				{
 					_flagPictureBoxItem.Picture = Common.FLAG_GREEN;
-					_actionPictureBoxItem.Picture = Common.RESUME_LEAVE;
+					_actionPictureBoxItem.Picture = Common.SUSPEND_LEAVE;
 					_progressBarItem.setGradientColors(Common.DOWNLOADING_TOP_COLOR, Common.DOWNLOADING_BOTTOM_COLOR);
 					break;
 				}
@@ -159,7 +159,7 @@ namespace gui.Model.Views.ListView
 				case GuiState.PAUSED:
 				{
 					_flagPictureBoxItem.Picture = Common.FLAG_ORANGE;
-					_actionPictureBoxItem.Picture = Common.SUSPEND_LEAVE;
+					_actionPictureBoxItem.Picture = Common.RESUME_LEAVE;
 					_progressBarItem.setGradientColors(Common.PAUSE_TOP_COLOR, Common.PAUSE_BOTTOM_COLOR);
 					break;
 				}
