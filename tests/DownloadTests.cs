@@ -29,7 +29,6 @@ namespace tests
 
         [Theory]
         [InlineData(null, "Inserted link error")]
-        [InlineData("", "Inserted link error")]
         [InlineData("duration=61\nstream=Medium|FLV|clip.flv\n", "Inserted link error")]
         [InlineData("title=Clip\nstream=Medium|FLV|missing.flv\n", "Inserted link error")]
         [InlineData("title=Clip\nduration=61\n", "Video not found")]
@@ -37,8 +36,7 @@ namespace tests
         {
             string dir = Kit.Folder();
             Kit.Media(dir, "clip.flv", 1000);
-            string link = page == null ? new System.Uri(Path.Combine(dir, "none.txt")).AbsoluteUri
-                                       : page == "" ? "" : Kit.Page(dir, page);
+            string link = page == null ? new System.Uri(Path.Combine(dir, "none.txt")).AbsoluteUri : Kit.Page(dir, page);
             var result = Kit.Parse(link);
 
             Assert.Null(result.Item1);

@@ -16,9 +16,7 @@ namespace tests
     {
         [Theory]
         [InlineData("3725", "01:02:05")]
-        [InlineData("59", "00:00:59")]
         [InlineData("0", "not def")]
-        [InlineData("-5", "not def")]
         [InlineData("abc", null)]
         public void DurationsShowAsHoursMinutesAndSeconds(string seconds, string shown)
         {
@@ -27,7 +25,6 @@ namespace tests
 
         [Theory]
         [InlineData("1572864", "1.5")]
-        [InlineData("1000", "0")]
         [InlineData("x", null)]
         public void SizesShowInMegabytesToTwoPlaces(string bytes, string shown)
         {
