@@ -85,6 +85,9 @@ namespace DownloaderLib
                         written += read;
                         _progress = total > 0 ? (int)(written * 100 / total) : 0;
                     }
+                    // Read also gives 0 when the server closes the connection early.
+                    if (!_aborted && total > 0 && written < total)
+                        throw new IOException("The connection closed before the whole file came.");
                 }
             }
             catch (Exception)
