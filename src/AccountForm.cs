@@ -115,7 +115,7 @@ namespace gui
     this._passwordTextBox.PasswordChar = '*';
     this._passwordTextBox.Size = new System.Drawing.Size(315, 18);
     this._passwordTextBox.TabIndex = 7;
-    this._passwordTextBox.Text = "хуй";
+    this._passwordTextBox.Text = "";
     // 
     // pictureBox3
     // 
@@ -146,7 +146,7 @@ namespace gui
     this._loginTextBox.Name = "_loginTextBox";
     this._loginTextBox.Size = new System.Drawing.Size(315, 18);
     this._loginTextBox.TabIndex = 0;
-    this._loginTextBox.Text = "Залупоконь";
+    this._loginTextBox.Text = "";
     // 
     // pictureBox2
     // 

@@ -59,6 +59,34 @@ namespace tests
             SettingsContainer.Password = null;
         }
 
+        [Fact]
+        public void TheAccountWindowSavedUntypedHandsOnNoAccount()
+        {
+            Kit.OnUi(delegate
+            {
+                AccountForm form = new AccountForm();
+                bool received = false;
+                form.DataReceived += delegate { received = true; };
+                form.Show();
+                // The refusal is a modal message box: a timer closes it from inside its loop.
+                Timer timer = new Timer();
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                    if (message == null)
+                        return;
+                    timer.Stop();
+                    message.Close();
+                };
+                timer.Start();
+                Kit.Click(Kit.Field<PictureBox>(form, "_okButton"));
+                timer.Dispose();
+
+                Assert.False(received);
+            });
+        }
+
         [Theory]
         [InlineData("2", "two", "second")]
         [InlineData("None", "two", null)]
