@@ -19,7 +19,7 @@ namespace gui.Model.Views.ListView.TextItems
                 {
                     _text = _text.Substring(0, _text.Length - 1);
                 }
-                _text = String.Format("{0}...", _text.Substring(0, _text.Length - 3));
+                _text = String.Format("{0}...", _text.Substring(0, Math.Max(0, _text.Length - 3)));
             }
             return;
         }
