@@ -28,7 +28,7 @@ namespace gui.Util
             string value;
             TimeSpan ts = TimeSpan.FromSeconds(duration);
             value = String.Format("{0}:{1}:{2}",
-                ts.Hours.ToString().Length == 1 ? "0" + ts.Hours.ToString() : ts.Hours.ToString(),
+                ((int)ts.TotalHours).ToString().Length == 1 ? "0" + ((int)ts.TotalHours).ToString() : ((int)ts.TotalHours).ToString(),
                 ts.Minutes.ToString().Length == 1 ? "0" + ts.Minutes.ToString() : ts.Minutes.ToString(),
                 ts.Seconds.ToString().Length == 1 ? "0" + ts.Seconds.ToString() : ts.Seconds.ToString());
             return value;
@@ -36,8 +36,8 @@ namespace gui.Util
 
         public static string convertToMBytes(string sizeInBytes)
         {
-            int rawSize = 0;
-            if (int.TryParse(sizeInBytes, out rawSize))
+            long rawSize = 0;
+            if (long.TryParse(sizeInBytes, out rawSize))
                 return convertToMBytes(rawSize);
             return null;
         }
@@ -45,7 +45,7 @@ namespace gui.Util
         /// <summary>
         /// Divides by 2^20 and rounds to two places in the current culture, so 1572864 gives "1.5".
         /// </summary>
-        public static string convertToMBytes(int sizeInBytes)
+        public static string convertToMBytes(long sizeInBytes)
         {
             string value;
             value = String.Format("{0}", Math.Round((double)sizeInBytes / 1048576, 2));
