@@ -116,16 +116,19 @@ namespace gui
         }
 
         /// <summary>
-        /// Returns null when there are no qualities, or when anything throws while building the
-        /// form, including a QualityType missing from _qualities during sorting. Callers must
-        /// handle null.
+        /// Returns null when there is no FLV quality, the only kind the form offers, or when
+        /// anything throws while building the form, including a QualityType missing from
+        /// _qualities during sorting. Callers must handle null.
         /// </summary>
         public static DownloadForm Instance(DownloadManager manager)
         {
             try
             {
                 MediaInfo info = manager.LibParser.getMediaInfo();
-                if (info != null && info.QualityInfos != null && info.QualityInfos.Count > 0)
+                if (info != null && info.QualityInfos != null && info.QualityInfos.Exists(delegate(QualityInfo quality)
+                    {
+                        return quality.ContainetType == ContainerType.FLV;
+                    }))
                 {
                     return new DownloadForm(manager);
                 }
@@ -156,9 +159,11 @@ namespace gui
             }
             catch
             {
+                // The form stays open, so the path or quality can be corrected.
+                MessageBox.Show("Не удалось начать загрузку", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
-            // The form closes even if the calls above failed, leaving SelectedInfo unchanged.
             Close();
         }
 
@@ -199,9 +204,9 @@ namespace gui
             try
             {
                 WebRequest req = WebRequest.Create(thumbPath);
-                WebResponse response = req.GetResponse();
-                Image image = Image.FromStream(response.GetResponseStream());
-                response.Close();
+                Image image;
+                using (WebResponse response = req.GetResponse())
+                    image = Image.FromStream(response.GetResponseStream());
 
                 _thumbnailBox.SizeMode = PictureBoxSizeMode.Zoom;
                 _thumbnailBox.ClientSize = new Size(_thumbnailBox.Width, _thumbnailBox.Height);
@@ -482,7 +487,7 @@ namespace gui
 
                     // Setting Text re-raises TextChanged. The second pass finds nothing to strip,
                     // so the text no longer changes.
-                    _pathBox.Text = _pathBox.Text.Replace(parts[parts.Length - 1], filteredFileName);
+                    _pathBox.Text = _pathBox.Text.Substring(0, _pathBox.Text.Length - parts[parts.Length - 1].Length) + filteredFileName;
                 }
             }
         }
