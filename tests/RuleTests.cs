@@ -25,6 +25,7 @@ namespace tests
 
         [Theory]
         [InlineData("1572864", "1.5")]
+        [InlineData("3221225472", "3072")]
         [InlineData("x", null)]
         public void SizesShowInMegabytesToTwoPlaces(string bytes, string shown)
         {
@@ -52,6 +53,9 @@ namespace tests
                 Assert.True(TextRenderer.MeasureText(title.Text, Common.ROW_FONT).Width < 100 + TextRenderer.MeasureText("...", Common.ROW_FONT).Width);
                 title.Text = "Clip";
                 Assert.Equal("Clip", title.Text);
+                TitleITextItem narrow = new TitleITextItem(1, Common.ROW_FONT);
+                narrow.Text = "Clip";
+                Assert.Equal("...", narrow.Text);
             });
         }
 

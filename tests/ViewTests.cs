@@ -117,6 +117,7 @@ namespace tests
                 Assert.Equal(new[] { "FLV - 1 MB", "FLV - 2 MB" }, qualities.Items.Cast<object>().Select(i => i.ToString()));
                 Assert.Equal(new[] { 4, 10 }, qualities.Items.Cast<ImageComboItem>().Select(i => i.ImageIndex));
                 Assert.EndsWith("\\Clip.flv", Kit.Field<TextBox>(window, "_pathBox").Text);
+                Assert.Null(openDownloadForm("title=Clip\nstream=Medium|MP4|medium.mp4\n", "medium.mp4"));
             });
         }
     }
