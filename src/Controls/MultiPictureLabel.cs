@@ -33,6 +33,7 @@ namespace gui.Controls
 				{
 					_bottomUsed = true;
 					_bottomImage = value;
+					initControl();
 					initBottomPictureBox();
 					initTopPictureBox();
 					initLabel();
@@ -42,6 +43,7 @@ namespace gui.Controls
 					// Turns off the bottom layer and re-centres the rest on _labelHeight; the
 					// control's size isn't recomputed.
 					_bottomUsed = false;
+					_bottomPictureBox.Image = null;
 					initTopPictureBox();
 					initLabel();
 				}
