@@ -182,6 +182,7 @@ namespace gui
             AccountForm accForm = new AccountForm();
             accForm.DataReceived += dataReceived;
             accForm.ShowDialog(this);
+            accForm.Dispose();
         }
         //Принимает логин/пароль и заносит в реестр
         private void dataReceived(object sender, EventArgs e)
@@ -226,11 +227,13 @@ namespace gui
                                     }
                                     else
                                     {
+                                        _accountPanel.Controls.Remove(cBox);
                                         MessageBox.Show("Ошибка создания аккаунта", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
                                 }
                                 else
                                 {
+                                    _accountPanel.Controls.Remove(cBox);
                                     MessageBox.Show("Ошибка создания аккаунта", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                             }
