@@ -40,8 +40,8 @@ namespace gui.Model.Views.ListView
 
             // Subscribers to MouseEnter and MouseLeave receive the panel as sender, not this
             // sub-item.
-            _gPanel.MouseEnter += _hpb_MouseEnter;
-            _gPanel.MouseLeave += _hpb_MouseLeave;
+            _gPanel.MouseEnter += _gPanel_MouseEnter;
+            _gPanel.MouseLeave += _gPanel_MouseLeave;
 
             // Assigned last so the base class gets a fully configured panel.
             this.Control = _gPanel;
@@ -61,7 +61,7 @@ namespace gui.Model.Views.ListView
             _gPanel.Refresh();
         }
         //-------------------- private methods ---------------------
-        private void _hpb_MouseEnter(object sender, EventArgs e)
+        private void _gPanel_MouseEnter(object sender, EventArgs e)
         {
             if (MouseEnter != null)
             {
@@ -69,7 +69,7 @@ namespace gui.Model.Views.ListView
             }
         }
 
-        private void _hpb_MouseLeave(object sender, EventArgs e)
+        private void _gPanel_MouseLeave(object sender, EventArgs e)
         {
             if (MouseLeave != null)
             {
