@@ -142,9 +142,9 @@ namespace gui.Controls
 			_topPictureBox.Image = _topImage;
 
 			if (_bottomUsed)
-				_topPictureBox.Location = new Point(5, (_bottomPictureBox.Height - _topPictureBox.Height) / 2);
+				_topPictureBox.Location = new Point(DEFAULT_GAP, (_bottomPictureBox.Height - _topPictureBox.Height) / 2);
 			else 
-				_topPictureBox.Location = new Point(5, ((_labelHeight - _topPictureBox.Height)/2));
+				_topPictureBox.Location = new Point(DEFAULT_GAP, ((_labelHeight - _topPictureBox.Height)/2));
 		}
 
 		protected void initLabel()
