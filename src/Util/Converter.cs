@@ -25,13 +25,11 @@ namespace gui.Util
         {
             if (duration <= 0)
                 return "not def";
-            string value;
             TimeSpan ts = TimeSpan.FromSeconds(duration);
-            value = String.Format("{0}:{1}:{2}",
+            return String.Format("{0}:{1}:{2}",
                 ((int)ts.TotalHours).ToString().Length == 1 ? "0" + ((int)ts.TotalHours).ToString() : ((int)ts.TotalHours).ToString(),
                 ts.Minutes.ToString().Length == 1 ? "0" + ts.Minutes.ToString() : ts.Minutes.ToString(),
                 ts.Seconds.ToString().Length == 1 ? "0" + ts.Seconds.ToString() : ts.Seconds.ToString());
-            return value;
         }
 
         public static string convertToMBytes(string sizeInBytes)
@@ -47,17 +45,13 @@ namespace gui.Util
         /// </summary>
         public static string convertToMBytes(long sizeInBytes)
         {
-            string value;
-            value = String.Format("{0}", Math.Round((double)sizeInBytes / 1048576, 2));
-            return value;
+            return String.Format("{0}", Math.Round((double)sizeInBytes / 1048576, 2));
         }
 
 
         public static int getStringLength(string str, Font font)
         {
-            int width;
-            width = TextRenderer.MeasureText(str, font).Width;
-            return width;
+            return TextRenderer.MeasureText(str, font).Width;
         }
     }
 }
